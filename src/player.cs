@@ -83,6 +83,15 @@ public class player : MonoBehaviour
 	public static bool twitterd;
 	public static float twitteralphow;
 
+	/// <summary>
+	/// The help panel (the object ui_gui_howtoplay places) and its pages, and the leaderboard panel
+	/// (the object ui_gui_obvotro places).
+	/// </summary>
+	public GameObject howtoplaypanel;
+	public Texture[] howtoplaytex;
+	public GameObject obvotropanel;
+	private bool restored;
+
 	public void Awake()
 	{
 		psfx_balls = sfx_balls;
@@ -106,5 +115,92 @@ public class player : MonoBehaviour
 		psfx_ui_kongregate = sfx_ui_kongregate;
 		psfx_ui_obvotro = sfx_ui_obvotro;
 		psfx_ui_twitter = sfx_ui_twitter;
+
+		// Start values: sound on unless the last session muted it, golf ball, nothing open.
+		sfxon = PlayerPrefs.GetString("muted") != "1";
+		cansilence = false;
+		shakeNow = false;
+		hovertip = "";
+		cursornumber = 2;
+		pickObj = null;
+		angt = 0;
+		ballselect = 1;
+		scoreupd = 0;
+		cancntd = 0;
+		doaretry = false;
+		myuser = "";
+		myuserd = "";
+		howtoplay = howtoplayshow = howtoplayd = false;
+		howtoplaymats = 0;
+		alphow = 0;
+		obvotro = obvotroshow = obvotrod = false;
+		obvotroalphow = 0;
+		twittershow = twitterd = false;
+		twitteralphow = 0;
+
+		// The ball stored by ui_ctrl_select_ball comes back, with its icon through sba.
+		string sbl = PlayerPrefs.GetString("sbl");
+		if (sbl == "1" || sbl == "2" || sbl == "3" || sbl == "4") {
+			ballselect = int.Parse(sbl);
+			ui_ctrl_select_ball.sba = ballselect;
+		}
+	}
+
+	public void Update()
+	{
+		// Once the other scripts have started and set their statics, a stored mute shows as
+		// ui_ctrl_mute's own click would.
+		if (!restored) {
+			restored = true;
+			if (!sfxon) {
+				ui_ctrl_mute.objt.guiTexture.texture = ui_ctrl_mute.asfxofft;
+				((AudioSource)GameObject.Find("gl_bg_voices").GetComponent(typeof(AudioSource))).mute = true;
+				((AudioSource)GameObject.Find("gl_bg_music").GetComponent(typeof(AudioSource))).mute = true;
+				((AudioSource)GameObject.Find("gl_bg_bonus").GetComponent(typeof(AudioSource))).mute = true;
+			}
+		}
+
+		fade(howtoplaypanel, ref howtoplay, ref howtoplayshow, ref howtoplayd, ref alphow);
+		if (howtoplayshow) howtoplaypanel.guiTexture.texture = howtoplaytex[howtoplaymats];
+		fade(obvotropanel, ref obvotro, ref obvotroshow, ref obvotrod, ref obvotroalphow);
+
+		// ui_ctrl_retry's click: the game starts again.
+		if (doaretry) {
+			doaretry = false;
+			_obfuscate.Reset_ShotPoints();
+			_obfuscate.Reset_Score();
+			_obfuscate.Reset_Knockdowns();
+			_obfuscate.Reset_Multiplier();
+			_obfuscate.Reset_BallsUsed();
+			_obfuscate.Reset_LevelCount();
+			_obfuscate.Reset_RoundCount();
+			_obfuscate.Reset_BallsPerLevel();
+		}
+	}
+
+	/// <summary>
+	/// Once opened, the panel fades in over about a quarter second and is then shown; once its
+	/// closing starts (alpha set to 1), it fades out as fast and is hidden, with its flags cleared.
+	/// A hidden panel takes no clicks.
+	/// </summary>
+	static void fade(GameObject panel, ref bool open, ref bool show, ref bool closing, ref float alpha)
+	{
+		if (closing) {
+			alpha -= Mathf.Clamp01(Time.deltaTime) / (1f / 4f);
+			if (alpha <= 0) {
+				alpha = 0;
+				open = show = closing = false;
+			}
+		} else if (open && !show) {
+			alpha += Mathf.Clamp01(Time.deltaTime) / (1f / 4f);
+			if (alpha >= 1) {
+				alpha = 1;
+				show = true;
+			}
+		}
+		panel.guiTexture.enabled = open;
+		Color color = panel.guiTexture.color;
+		color.a = alpha;
+		panel.guiTexture.color = color;
 	}
 }
