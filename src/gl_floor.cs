@@ -14,7 +14,7 @@ public class gl_floor : MonoBehaviour
 			Vector3 vector = transform.position;
 			// The position is read before Destroy, and Destroy only takes effect at frame end, so
 			// the rest of this method still runs.
-			Destroy (gameObject);
+			Destroy (collision.gameObject);
 
 			// Clamp the message position into the visible band: z is pinned to 25, y to [-6, 10],
 			// x to [-17, 17].
