@@ -119,7 +119,7 @@ namespace UnityEngine
 		public Color color { get; set; } = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		public Rect pixelInset { get; set; }
 
-		internal Rect screenRect()
+		public Rect GetScreenRect()
 		{
 			Vector3 p = transform.position, s = transform.localScale;
 			return new Rect(p.x * Screen.width + pixelInset.x, p.y * Screen.height + pixelInset.y,

@@ -93,7 +93,7 @@ namespace UnityEngine
 		{
 			GUITexture t = g.guiTexture;
 			GUIText s = g.guiText;
-			return (t && t.enabled && t.screenRect().Contains(mouse)) || (s && s.enabled && s.GetScreenRect().Contains(mouse));
+			return (t && t.enabled && t.GetScreenRect().Contains(mouse)) || (s && s.enabled && s.GetScreenRect().Contains(mouse));
 		}
 
 		// A physics contact: OnCollisionEnter to both, each given the other, the other's velocity
