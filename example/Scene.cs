@@ -45,12 +45,12 @@ public static class Scene
 		add<ui_ctrl_select_lastball>(balls.blast);
 
 		// The help and leaderboard panels, behind their buttons.
-		GameObject help = gui("ui_gui_howtoplay", 512, 384, 0);
+		GameObject help = gui("ui_gui_howtoplay", 512, 384, -1);
 		add<ui_gui_howtoplay>(help);
 		add<ui_ctrl_next>(gui("ui_ctrl_next", 64, 64));
 		add<ui_ctrl_back>(gui("ui_ctrl_back", 64, 64));
 		add<ui_ctrl_close>(gui("ui_ctrl_close", 64, 64));
-		GameObject board = gui("ui_gui_obvotro", 480, 360, 0);
+		GameObject board = gui("ui_gui_obvotro", 480, 360, -1);
 		add<ui_gui_obvotro>(board);
 
 		// HUD, ranking panel, highscore banner and fps readout: GUITexts with their label colours.
@@ -62,8 +62,8 @@ public static class Scene
 		hud.Text2 = text("hud_Text2", "0", 0, 0, Color.white);
 		hud.Text3 = text("hud_Text3", "1", 0, 0, Color.white);
 
-		GameObject panel = gui("ui_ranking", 300, 110, 0);
-		panel.transform.position = new Vector3(0.7f, 0, 0);
+		GameObject panel = gui("ui_ranking", 300, 110, -1);
+		panel.transform.position = new Vector3(0.7f, 0, -1);
 		add<ui_ranking_mouse>(panel);
 		ui_ranking ranking = add<ui_ranking>(panel);
 		ranking.updateInterval = 30;
@@ -182,7 +182,7 @@ public static class Scene
 		return g;
 	}
 
-	static GameObject gui(string name, float width, float height, float z = 1)
+	static GameObject gui(string name, float width, float height, float z = 0)
 	{
 		GameObject g = make(name, new Vector3(0, 0, z));
 		g.transform.localScale = Vector3.zero;
@@ -194,7 +194,7 @@ public static class Scene
 
 	static GameObject text(string name, string s, float x, float y, Color? color)
 	{
-		GameObject g = make(name, new Vector3(x, y, 1));
+		GameObject g = make(name, new Vector3(x, y, 0));
 		g.AddComponent<GUIText>().text = s;
 		if (color != null) add<ui_gui_font_color>(g).this_color = color.Value;
 		return g;

@@ -18,6 +18,7 @@ namespace UnityEngine
 		static int frame;
 		static Vector2 mouse;
 		static GameObject hover;
+		static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
 		// Destroys every object, clears PlayerPrefs and sets time and screen back.
 		public static void Reset()
@@ -60,6 +61,8 @@ namespace UnityEngine
 			foreach (var r in routines.ToList()) {
 				if (r.frame == frame) continue;
 				if (!r.owner || !r.owner.gameObject.activeInHierarchy) { routines.Remove(r); continue; }
+				// A yielded WWW holds the routine until its reply is in; the frame waits for it, so that
+				// a run gives the same result each time.
 				if (r.routine.Current is WWW www) www.wait();
 				if (!step(r.owner, r.routine)) routines.Remove(r);
 			}
@@ -173,7 +176,8 @@ namespace UnityEngine
 		// exception in a script is reported and the game goes on.
 		internal static void call(MonoBehaviour m, string method, object value)
 		{
-			MethodInfo mi = m.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if (!methods.TryGetValue((m.GetType(), method), out MethodInfo mi))
+				methods[(m.GetType(), method)] = mi = m.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (mi == null || m.destroyed) return;
 			try {
 				mi.Invoke(m, mi.GetParameters().Length == 0 ? null : new[] { value });
