@@ -56,8 +56,6 @@ namespace UnityEngine
 		internal bool active = true;
 		readonly Transform _transform;
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;
