@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -67,18 +68,14 @@ public static class Scene
 		add<ui_ranking_mouse>(panel);
 		ui_ranking ranking = add<ui_ranking>(panel);
 		ranking.updateInterval = 30;
-		GameObject[] rt = new GameObject[18];
-		for (int i = 0; i < 18; i++) {
-			string name = i < 11 ? "rank_Text" + (i + 1) : "rank_SText" + (i - 10);
-			rt[i] = text(name, i < 11 ? "-" : name.Substring(5), i < 11 ? 0.6f : 0.75f, 0.03f, i < 11 ? Color.white : Color.green);
-			rt[i].transform.parent = panel.transform;
+		// Its texts are children of the panel, which ui_ranking slides: values left, labels right.
+		foreach (FieldInfo f in typeof(ui_ranking).GetFields().Where(f => f.FieldType == typeof(GameObject))) {
+			bool label = f.Name.StartsWith("S");
+			string shown = f.Name == "SText1" ? "online" : f.Name == "SText2" ? "played" : label ? f.Name : "-";
+			GameObject t = text("rank_" + f.Name, shown, label ? 0.75f : 0.6f, 0.03f, label ? Color.green : Color.white);
+			t.transform.parent = panel.transform;
+			f.SetValue(ranking, t);
 		}
-		rt[11].guiText.text = "online";
-		rt[12].guiText.text = "played";
-		ranking.Text1 = rt[0]; ranking.Text2 = rt[1]; ranking.Text3 = rt[2]; ranking.Text4 = rt[3]; ranking.Text5 = rt[4];
-		ranking.Text6 = rt[5]; ranking.Text7 = rt[6]; ranking.Text8 = rt[7]; ranking.Text9 = rt[8]; ranking.Text10 = rt[9];
-		ranking.Text11 = rt[10]; ranking.SText1 = rt[11]; ranking.SText2 = rt[12]; ranking.SText3 = rt[13];
-		ranking.SText4 = rt[14]; ranking.SText5 = rt[15]; ranking.SText6 = rt[16]; ranking.SText7 = rt[17];
 
 		ui_latest_highscore banner = add<ui_latest_highscore>(make("ui_latest_highscore"));
 		banner.updateInterval = 10;

@@ -70,7 +70,6 @@ namespace UnityEngine
 				if (d.at <= time) {
 					doomed.Remove(d);
 					if (d.obj is GameObject g) kill(g);
-					else if (d.obj is Component c) { c.destroyed = true; c.gameObject.components.Remove(c); }
 				}
 		}
 
