@@ -57,7 +57,7 @@ public static class Program
 			case "send/4": named.SendMessage(a[2], a[3]); return;
 			}
 		}
-		Console.WriteLine(a.Length > 1 && !named && a[0] != "frames" ? "no object or prefab named " + a[1] : "unknown command: " + line);
+		Console.WriteLine(a.Length > 1 && !named && "click spawn place push gravity hit send".Split(' ').Contains(a[0]) ? "no object or prefab named " + a[1] : "unknown command: " + line);
 	}
 
 	/// <summary>

@@ -74,11 +74,11 @@ namespace UnityEngine
 		}
 
 		// The pointer in pixels, origin bottom-left: OnMouseExit and OnMouseEnter as it leaves and
-		// enters the topmost GUITexture or GUIText under it.
+		// enters the topmost GUITexture or GUIText under it; off the screen it is over nothing.
 		public static void MouseMove(float x, float y)
 		{
 			mouse = new Vector2(x, y);
-			GameObject over = objects.Where(g => g.activeInHierarchy && hit(g)).OrderByDescending(g => g.transform.position.z).FirstOrDefault();
+			GameObject over = x < 0 || y < 0 || x > Screen.width || y > Screen.height ? null : objects.Where(g => g.activeInHierarchy && hit(g)).OrderByDescending(g => g.transform.position.z).FirstOrDefault();
 			if (over == hover) return;
 			if (hover) hover.SendMessage("OnMouseExit");
 			hover = over;
