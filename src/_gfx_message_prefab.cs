@@ -8,7 +8,7 @@ public class _gfx_message_prefab : MonoBehaviour
 	float incstepd;
 
 	
-	public _gfx_message_prefab()
+	void Awake()
 	{
 		// Random.Range swaps reversed bounds, so this yields a start step between -0.2 and -0.01;
 		// the negative step makes the text rise first.

@@ -11,7 +11,7 @@ public class gl_floor : MonoBehaviour
 			if (player.sfxon && _obfuscate.Get_Gamemode () == 126)
 				_sfx_player.Play (player.psfx_level_points, Camera.main.transform, 0.2f, 1.1f, 0, 0);
 
-			Vector3 vector = transform.position;
+			Vector3 vector = collision.transform.position;
 			// The position is read before Destroy, and Destroy only takes effect at frame end, so
 			// the rest of this method still runs.
 			Destroy (collision.gameObject);

@@ -28,7 +28,7 @@ public class gl_object_cans : MonoBehaviour
 	private float timeblk;
 	private GameObject frameObject;
 
-	public gl_object_cans()
+	void Awake()
 	{
 		// First blink comes after 1 to 6 whole seconds, because the int overload of Range excludes
 		// its maximum.

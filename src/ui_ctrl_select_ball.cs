@@ -1164,12 +1164,12 @@ public class ui_ctrl_select_ball : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// This test compares redsc against redscd, which this class never assigns. Whenever redsc
-		// is non-zero, the block below runs every frame, recomputing redsc from the current screen
-		// height.
-		if (redscd != redsc)
+		// redscd keeps the scale last applied here, so the block below runs on the first frame and
+		// again only when the screen height changes, recomputing redsc from it.
+		if (redscd != -(40f / (float)Screen.height))
 		{
 			redsc = -(40f / (float)Screen.height);
+			redscd = redsc;
 			// blast is resized only while it is at a negative scale; a blast at 0 or positive is
 			// left alone.
 			if (blast.transform.localScale.x < 0f && blast.transform.localScale.x != redsc)

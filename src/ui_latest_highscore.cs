@@ -52,12 +52,10 @@ public class ui_latest_highscore : MonoBehaviour
 
 		yield return www;
 			
-		// Failed or empty replies are skipped; the timer is still reset below, so polling goes on.
-		if (string.IsNullOrEmpty(www.error) && !string.IsNullOrEmpty(www.text)) { 
+		// Failed or empty replies, and replies with fewer than five comma-separated fields (name,
+		// score, date, time, type), are skipped; the timer is still reset below, so polling goes on.
+		if (string.IsNullOrEmpty(www.error) && !string.IsNullOrEmpty(www.text) && www.text.Split(","[0]).Length >= 5) { 
 			string combined = www.text;
-			// Expects at least five comma-separated fields: name, score, date, time, type; fewer
-			// raise an index error and end this coroutine before the timer is reset, which stops
-			// all further polling.
 			string [] words = combined.Split( ","[0] );
 			postname= words[0];
 			postscore = words[1];

@@ -92,11 +92,10 @@ public class ui_ranking : MonoBehaviour
         form.AddField("fplayer", player.myuserd);
         www = new WWW(url, form);
         yield return www;
-        if (string.IsNullOrEmpty(www.error) && !string.IsNullOrEmpty(www.text))
+        // A reply with no comma is skipped like a failed one, so the timer below is still reset.
+        if (string.IsNullOrEmpty(www.error) && !string.IsNullOrEmpty(www.text) && www.text.Contains(","))
         {
             string combined = www.text;
-            // A reply with no comma leaves words one long, so words[1] throws and the lines after
-            // it, including the timer reset, are skipped.
             string[] words = combined.Split(","[0]);
             this.Text1.guiText.text = words[0];
             this.Text2.guiText.text = words[1];

@@ -32,6 +32,7 @@ public class PlayFieldTests : SceneTest
 		Engine.Frame();
 		Assert.Equal(20, _obfuscate.Get_ShotPoints());
 		Assert.Equal(2, _obfuscate.Get_Knockdowns());
+		Assert.Contains(1f, UnityEngine.Object.FindObjectsOfType(typeof(TextMesh)).Cast<TextMesh>().Select(t => t.transform.position.x));
 		Assert.False(notcan);
 		Assert.False(can);
 		Assert.True(Find("gl_floor"));
