@@ -33,8 +33,7 @@ public class _gfx_message : MonoBehaviour
 	/// </summary>
 	public static _gfx_message SetMessage(Vector3 pos, string texto, Color cort)
 	{
-		Quaternion rot=Quaternion.identity;
-		var obj=Instantiate(msg_prefabt,pos,rot) as GameObject;		
+		var obj=Instantiate(msg_prefabt,pos,Quaternion.identity) as GameObject;		
 		(obj.GetComponent(typeof(TextMesh)) as TextMesh).text=texto;
 		(obj.GetComponent(typeof(ui_3d_font_color)) as ui_3d_font_color).this_color=cort;
 		

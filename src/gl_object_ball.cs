@@ -31,7 +31,7 @@ public class gl_object_ball : MonoBehaviour
 		else
 			_gfx_message.SetMessage (transform.position, name, Color.yellow);
 		if (player.sfxon)
-			_sfx_player.Play (player.psfx_balls_combo, Camera.main.transform, 0.666f, 30f / 10f, 0, 0);
+			_sfx_player.Play (player.psfx_balls_combo, Camera.main.transform, 0.666f, 3f, 0, 0);
 		// Blocks further combos until the next ball's Start resets the flag.
 		combod = true;
 	}
@@ -39,35 +39,35 @@ public class gl_object_ball : MonoBehaviour
 	void OnCollisionEnter (Collision collision)
 	{
 		// Impact strength is used as volume; hits nearer than z 8 play at a fixed quiet 0.05.
-		float num = Vector3.Dot (collision.contacts [0].normal, collision.relativeVelocity) / 15;
+		float volume = Vector3.Dot (collision.contacts [0].normal, collision.relativeVelocity) / 15;
 		if (!(collision.transform.position.z >= 8))
-			num = 0.05f;
+			volume = 0.05f;
 		if (player.sfxon)
-			_sfx_player.Play (player.psfx_balls, transform, num, 111f / 185f, 0, 0);
-		int num2;
+			_sfx_player.Play (player.psfx_balls, transform, volume, 0.6f, 0, 0);
+		int hitkind;
 		// Hit kinds: 1 other, 2 can, 3 ball, 4 wall, 5 table, 6 Cone. Later checks win, so a name
 		// holding both "can" and "ball" counts as 3.
 		if (!(collision.transform.position.z <= 10) && !combod) {
-			num2 = 1;
+			hitkind = 1;
 			if (collision.gameObject.name.Contains ("can"))
-				num2 = 2;
+				hitkind = 2;
 			if (collision.gameObject.name.Contains ("ball"))
-				num2 = 3;
+				hitkind = 3;
 			if (collision.gameObject.name.Contains ("wall"))
-				num2 = 4;
+				hitkind = 4;
 			if (collision.gameObject.name.Contains ("table"))
-				num2 = 5;
+				hitkind = 5;
 			if (collision.gameObject.name.Contains ("Cone"))
-				num2 = 6;
-			if (num2 > 1) {
+				hitkind = 6;
+			if (hitkind > 1) {
 				if (firstc == 0)
-					firstc = num2;
+					firstc = hitkind;
 				else if (seconc == 0) {
 					// A Cone can only be the first hit; later Cone hits never fill a slot.
-					if (num2 != 6)
-						seconc = num2;
-				} else if (thirdc == 0 && num2 != 6)
-					thirdc = num2;
+					if (hitkind != 6)
+						seconc = hitkind;
+				} else if (thirdc == 0 && hitkind != 6)
+					thirdc = hitkind;
 				// Checks run after every hit, so "awesome" fires as soon as ball then can is seen,
 				// before a third hit.
 				if ((firstc == 3 && seconc == 2) || (firstc == 3 && seconc == 3 && thirdc == 2))
@@ -93,13 +93,11 @@ public class gl_object_ball : MonoBehaviour
 		// Once any ball passes z 10, the ready-position pull is switched on for the others.
 		if (!(transform.position.z <= 10))
 			gl_object_blrdy.useit = true;
-		int num;
 		Vector3 vector;
 		// A ball not under gravity and not being held is kept on the z = 5 plane.
 		if (!GetComponent<Rigidbody>().useGravity && !player.pickObj) {
-			num = 5;
 			vector = transform.position;
-			vector.z = num;
+			vector.z = 5;
 			transform.position = vector;
 		}
 	}

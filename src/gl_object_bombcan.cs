@@ -46,8 +46,8 @@ public class gl_object_bombcan : MonoBehaviour
 				else
 					_gfx_message.SetMessage (posc2, "powerball", Color.green);
 			}
-			Transform transform = ((GameObject)Instantiate (vfxobj, posc2, collision.gameObject.transform.rotation)).transform;
-			Destroy (transform.gameObject, 4f);
+			GameObject vfx = (GameObject)Instantiate (vfxobj, posc2, collision.gameObject.transform.rotation);
+			Destroy (vfx, 4f);
 			Destroy (collision.gameObject, 4f);
 			// The parts are hidden at once, since Destroy takes effect only at frame end.
 			gameObject.transform.FindChild ("extraface").gameObject.SetActive (false);

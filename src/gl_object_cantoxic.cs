@@ -17,10 +17,10 @@ public class gl_object_cantoxic : MonoBehaviour
 		if (collision.gameObject.name == "tennisball(Clone)" || collision.gameObject.name == "golfball(Clone)" || collision.gameObject.name == "8ball(Clone)" || collision.gameObject.name == "baseball(Clone)") {
 			// Every ball hit spawns a 4-second effect, with no once-only guard, so repeated hits
 			// stack effects.
-			Transform transform = ((GameObject)Instantiate (vfxobj, collision.gameObject.transform.position, collision.gameObject.transform.rotation)).transform;
-			Destroy (transform.gameObject, 4f);
+			GameObject vfx = (GameObject)Instantiate (vfxobj, collision.gameObject.transform.position, collision.gameObject.transform.rotation);
+			Destroy (vfx, 4f);
 			if (player.sfxon)
-				_sfx_player.Play (player.psfx_can_toxic, this.transform, 1f, 1.7f + Random.Range (1, 10) / 100f, 5, 10);
+				_sfx_player.Play (player.psfx_can_toxic, transform, 1f, 1.7f + Random.Range (1, 10) / 100f, 5, 10);
 		}
 	}
 

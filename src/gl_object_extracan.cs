@@ -48,8 +48,8 @@ public class gl_object_extracan : MonoBehaviour
 					_gfx_message.SetMessage (posc2, "extraball", Color.green);
 				_obfuscate.Decrease_BallsUsed ();
 			}
-			Transform transform = ((GameObject)Instantiate (vfxobj, posc2, collision.gameObject.transform.rotation)).transform;
-			Destroy (transform.gameObject, 10f);
+			GameObject vfx = (GameObject)Instantiate (vfxobj, posc2, collision.gameObject.transform.rotation);
+			Destroy (vfx, 10f);
 			// Hidden now but destroyed after 10 s, so the can outlives its effect's frame; a later
 			// hit only respawns the effect.
 			gameObject.transform.FindChild ("extraface").gameObject.SetActive (false);

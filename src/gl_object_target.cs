@@ -33,7 +33,6 @@ public class gl_object_target : MonoBehaviour
 			int objectpoints;
 
 			dist = Vector3.Distance(collision.gameObject.transform.position, transform.position);
-			objectpoints = 0;
 			objectpoints = 2;
 			// Points by distance from the target centre in 0.8 bands: 10, 8, 6, 4, and 2 at 3.2 or
 			// more. A ball 1.0 away scores 8, added as 80.
@@ -80,16 +79,14 @@ public class gl_object_target : MonoBehaviour
 	public virtual void FixedUpdate ()
 	{
 		float s;
-		float z;
+		float y;
 		Vector3 scale;
 		
 		// Shrinks x and z by 0.6 per physics step; at zero or below the object is destroyed. From
 		// 6 this takes 10 steps.
 		if (vanish) {
-			s = 0;
-			z = 0;
 			s = transform.localScale.x;
-			z = transform.localScale.y;
+			y = transform.localScale.y;
 			s -= 0.6f;
 			if (s <= 0) {
 				s = 0.1f;
@@ -100,7 +97,7 @@ public class gl_object_target : MonoBehaviour
 			scale.x = s;
 			transform.localScale = scale;
 			scale = transform.localScale;
-			scale.y = z;
+			scale.y = y;
 			transform.localScale = scale;
 			scale = transform.localScale;
 			scale.z = s;
@@ -110,10 +107,8 @@ public class gl_object_target : MonoBehaviour
 		// Grows x and z by 0.8 per step from 0.1, clamped at 6, so about 8 steps. y is written
 		// back unchanged.
 		if (appear) {
-			s = 0;
-			z = 0;
 			s = transform.localScale.x;
-			z = transform.localScale.y;
+			y = transform.localScale.y;
 			s += 0.8f;
 			if (s > 6.0f) {
 				s = 6.0f;
@@ -123,7 +118,7 @@ public class gl_object_target : MonoBehaviour
 			scale.x = s;
 			transform.localScale = scale;
 			scale = transform.localScale;
-			scale.y = z;
+			scale.y = y;
 			transform.localScale = scale;
 			scale = transform.localScale;
 			scale.z = s;
