@@ -8,18 +8,11 @@ public class ui_ctrl_select_ballpos3 : MonoBehaviour
 	public void Update ()
 	{
 		// Runs every frame to keep this marker on the left edge as the screen size changes.
-		float playerheight = 0;
-		
-		float _x;
-		Rect _rect = @object.guiTexture.pixelInset;
-		_x = playerheight;
-		_rect.x= _x; @object.guiTexture.pixelInset= _rect;
+		Rect inset = @object.guiTexture.pixelInset;
+		inset.x= 0; @object.guiTexture.pixelInset= inset;
 		
 		// The top edge sits 80 px below the screen top, two 40 px steps down.
-		playerheight= Screen.height- (@object.guiTexture.pixelInset.height+80);
-		float _y_;
-		Rect _rect_ = @object.guiTexture.pixelInset;
-		_y_ = playerheight;
-		_rect_.y= _y_; @object.guiTexture.pixelInset= _rect_;
+		inset = @object.guiTexture.pixelInset;
+		inset.y= Screen.height- (@object.guiTexture.pixelInset.height+80); @object.guiTexture.pixelInset= inset;
 	}
 }

@@ -7,19 +7,12 @@ public class ui_ctrl_select_lastball : MonoBehaviour
 	
 	public void Update ()
 	{
-		float playerheight = 35;
-		
-		float _x;
-		Rect _rect = @object.guiTexture.pixelInset;
-		_x = playerheight;
-		_rect.x= _x; @object.guiTexture.pixelInset= _rect;
+		Rect inset = @object.guiTexture.pixelInset;
+		inset.x= 35; @object.guiTexture.pixelInset= inset;
 		
 		// The top edge sits 10 px below the screen top, with x fixed at 35 px.
-		playerheight= Screen.height-(@object.guiTexture.pixelInset.height+10);
-		float _z_;
-		Rect _rect__ = @object.guiTexture.pixelInset;
-		_z_ = playerheight;
-		_rect__.y= _z_; @object.guiTexture.pixelInset= _rect__;
+		inset = @object.guiTexture.pixelInset;
+		inset.y= Screen.height-(@object.guiTexture.pixelInset.height+10); @object.guiTexture.pixelInset= inset;
 		
 		// A zero x scale on this object turns on the pulse. Any other scale shows a steady 40x40
 		// icon.
@@ -30,28 +23,19 @@ public class ui_ctrl_select_lastball : MonoBehaviour
 			// Size swings between 34 and 46 px, eight cycles a second of fixed time.
 			_cos=Mathf.Cos(Time.fixedTime*16)*6;
 			
-			float _y______;
-			Rect _rect___ = @object.guiTexture.pixelInset;
-			_y______ = 40+_cos;
-			_rect___.height= _y______; @object.guiTexture.pixelInset= _rect___;
+			inset = @object.guiTexture.pixelInset;
+			inset.height= 40+_cos; @object.guiTexture.pixelInset= inset;
 			
-			float _width_____;
-			Rect _rect______ = @object.guiTexture.pixelInset;
-			_width_____ = 40+_cos;
-			_rect______.width= _width_____; @object.guiTexture.pixelInset= _rect______;
+			inset = @object.guiTexture.pixelInset;
+			inset.width= 40+_cos; @object.guiTexture.pixelInset= inset;
 			
 		}else{
 		
-			int ii = 40;
-			float _y_______;
-			Rect _rect____ = @object.guiTexture.pixelInset;
-			_y_______ = ii;
-			_rect____.height= _y_______; @object.guiTexture.pixelInset= _rect____;
+			inset = @object.guiTexture.pixelInset;
+			inset.height= 40; @object.guiTexture.pixelInset= inset;
 			
-			float _width____;
-			Rect _rect_____ = @object.guiTexture.pixelInset;
-			_width____ = ii;
-			_rect_____.width= _width____; @object.guiTexture.pixelInset= _rect_____;
+			inset = @object.guiTexture.pixelInset;
+			inset.width= 40; @object.guiTexture.pixelInset= inset;
 		}
 	}
 }
