@@ -10,12 +10,8 @@ public class ui_ctrl_super : MonoBehaviour
 	{
 		// The z value sets draw order among GUI textures, so this nudges the banner in front of
 		// ones at z 0.
-		float playerposx = 0.01f;
-		
-		float _z_;
-		Vector3 _vector3 = this.transform.position;
-		_z_ = playerposx;
-		_vector3.z= _z_; this.transform.position= _vector3;
+		Vector3 position = this.transform.position;
+		position.z= 0.01f; this.transform.position= position;
 	}
 	public void OnMouseEnter ()
 	{
@@ -47,15 +43,11 @@ public class ui_ctrl_super : MonoBehaviour
 		
 		// The size must be reset here because Update stops resizing once the pulse is off, which
 		// would leave it at whatever size it last had.
-		int y = 48;
-		Rect _rect = @object.guiTexture.pixelInset;
-		float _height;
-		_rect.height= _height = y; @object.guiTexture.pixelInset= _rect;
+		Rect inset = @object.guiTexture.pixelInset;
+		inset.height= 48; @object.guiTexture.pixelInset= inset;
 		
-		int _x = 160;
-		Rect _rect_ = @object.guiTexture.pixelInset;
-		float _width_;
-		_rect_.width= _width_ = _x; @object.guiTexture.pixelInset= _rect_;
+		inset = @object.guiTexture.pixelInset;
+		inset.width= 160; @object.guiTexture.pixelInset= inset;
 	}
 	public void Update ()
 	{
@@ -65,28 +57,18 @@ public class ui_ctrl_super : MonoBehaviour
 			// This gives a ±2 px wobble around 160x48.
 			y= Mathf.Cos(Time.fixedTime*16)*2;
 			
-			float _h_ = 48+y;
-			Rect _rect__ = @object.guiTexture.pixelInset;
-			float _height;
-			_rect__.height= _height = _h_; @object.guiTexture.pixelInset= _rect__;
+			Rect inset = @object.guiTexture.pixelInset;
+			inset.height= 48+y; @object.guiTexture.pixelInset= inset;
 			
-			float _w_ = 160+y;
-			Rect _rect___ = @object.guiTexture.pixelInset;
-			float _width_;
-			_rect___.width= _width_ = _w_; @object.guiTexture.pixelInset= _rect___;
+			inset = @object.guiTexture.pixelInset;
+			inset.width= 160+y; @object.guiTexture.pixelInset= inset;
 		}
 		
-		float _x;
-		Rect _rect = @object.guiTexture.pixelInset;
-		_x = 185;
-		float _x_; _x_ = _x;
-		_rect.x= _x_; @object.guiTexture.pixelInset= _rect;
+		Rect pos = @object.guiTexture.pixelInset;
+		pos.x= 185; @object.guiTexture.pixelInset= pos;
 		// Computed after the size change so the top edge stays 8 px below the screen top while the
 		// banner pulses.
-		_x= Screen.height- (@object.guiTexture.pixelInset.height+ 8);
-		float _y_ = _x;
-		Rect _rect_ = @object.guiTexture.pixelInset;
-		float _y__; _y__ = _y_;
-		_rect_.y= _y__; @object.guiTexture.pixelInset= _rect_;
+		pos = @object.guiTexture.pixelInset;
+		pos.y= Screen.height- (@object.guiTexture.pixelInset.height+ 8); @object.guiTexture.pixelInset= pos;
 	}
 }

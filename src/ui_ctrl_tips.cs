@@ -89,15 +89,11 @@ public class ui_ctrl_tips : MonoBehaviour
 	
 		shaken= false;
 		
-		int y = 32;
-		Rect _rect = @object.guiTexture.pixelInset;
-		float _height;
-		_rect.height= _height = y; @object.guiTexture.pixelInset= _rect;
+		Rect inset = @object.guiTexture.pixelInset;
+		inset.height= 32; @object.guiTexture.pixelInset= inset;
 		
-		int _x = 32;
-		Rect _rect_ = @object.guiTexture.pixelInset;
-		float _width_;
-		_rect_.width= _width_ = _x; @object.guiTexture.pixelInset= _rect_;
+		inset = @object.guiTexture.pixelInset;
+		inset.width= 32; @object.guiTexture.pixelInset= inset;
 		
 		// Keeps the grey tint while help has never been opened.
 		if(shaken2==false)@object.guiTexture.color = color2;
@@ -109,33 +105,19 @@ public class ui_ctrl_tips : MonoBehaviour
 			float y;
 			y= Mathf.Cos(Time.fixedTime*16)*2;
 			
-			float _h_ = 32+y;
-			Rect _rect__ = @object.guiTexture.pixelInset;
-			float _height;
-			_rect__.height= _height = _h_; @object.guiTexture.pixelInset= _rect__;
+			Rect inset = @object.guiTexture.pixelInset;
+			inset.height= 32+y; @object.guiTexture.pixelInset= inset;
 			
-			float _w_ = 32+y;
-			Rect _rect___ = @object.guiTexture.pixelInset;
-			
-			float _width_;
-			_rect___.width= _width_ = _w_; @object.guiTexture.pixelInset= _rect___;
-			
-			// This result is never read.
-			y= Mathf.Sin(Time.fixedTime* 2)/100;
+			inset = @object.guiTexture.pixelInset;
+			inset.width= 32+y; @object.guiTexture.pixelInset= inset;
 		}
 		
-		float _x;
-		Rect _rect = @object.guiTexture.pixelInset;
 		// Placed after resizing, so the icon stays 100 px from the right edge and 4 px from the
 		// top.
-		_x= Screen.width- (@object.guiTexture.pixelInset.width +100);
-		float _x__; _x__ = _x;
-		_rect.x= _x__; @object.guiTexture.pixelInset= _rect;
+		Rect pos = @object.guiTexture.pixelInset;
+		pos.x= Screen.width- (@object.guiTexture.pixelInset.width +100); @object.guiTexture.pixelInset= pos;
 		
-		float _x_;
-		Rect _rect_ = @object.guiTexture.pixelInset;
-		_x_= Screen.height- (@object.guiTexture.pixelInset.height +4);
-		float _y_; _y_ = _x_;
-		_rect_.y= _y_; @object.guiTexture.pixelInset= _rect_;
+		pos = @object.guiTexture.pixelInset;
+		pos.y= Screen.height- (@object.guiTexture.pixelInset.height +4); @object.guiTexture.pixelInset= pos;
 	}
 }

@@ -46,9 +46,8 @@ public class ui_obvotro_title_fps : MonoBehaviour
 			if(!((accum/frames)>=30)&&!((accum/frames)<20))Text2.guiText.material.color = Color.yellow;
 			if(!((accum/frames)<30))Text2.guiText.material.color = Color.green;
 			
-			float aa = 0.8f;
 			Color col =Text2.guiText.material.color;
-			col.a = aa;
+			col.a = 0.8f;
 			Text2.guiText.material.color = col;
 			
 			timeleft= updateInterval;
@@ -61,8 +60,7 @@ public class ui_obvotro_title_fps : MonoBehaviour
 		// The version label goes 60 px to the left of SText1's right edge.
 		xx = (SText1.guiText.transform.position.x+((SText1.guiText.GetScreenRect().width-60)/Screen.width));
 		Vector3 _vector3 = Text1.guiText.transform.position;
-		float _x_; _x_ = xx;
-		_vector3.x= _x_; Text1.guiText.transform.position= _vector3;
+		_vector3.x= xx; Text1.guiText.transform.position= _vector3;
 		
 		float xy;
 		// The fps label goes 2.5 px to the right of SText1's right edge.
