@@ -133,7 +133,7 @@ public class ui_ctrl_select_ball : MonoBehaviour
 		sltex4 = ltex4;
 		// Keeps icons a constant 40 px tall whatever the resolution. At 600 px high, redsc =
 		// -0.0667.
-		redsc = -(40f / (float)Screen.height);
+		redsc = -(40f / Screen.height);
 		float a = redsc;
 		Vector3 vector3 = bpos1.transform.localScale;
 		float single = a;
@@ -309,7 +309,7 @@ public class ui_ctrl_select_ball : MonoBehaviour
 		{
 			if (player.sfxon)
 			{
-				_sfx_player.Play(player.psfx_ui_balye, ((Component)Camera.main).transform, 0.06f, 8f, 0, 0);
+				_sfx_player.Play(player.psfx_ui_balye, Camera.main.transform, 0.06f, 8f, 0, 0);
 			}
 			player.hovertip = "          Golf\n       Selected";
 			// The choice is saved under "sbl" only when the ball is unlocked. A locked pick leaves
@@ -324,7 +324,7 @@ public class ui_ctrl_select_ball : MonoBehaviour
 				{
 					// The 2f argument here against 8f on unlocked picks, and the different clip,
 					// make a refusal sound distinct from a confirm.
-					_sfx_player.Play(player.psfx_ui_balno, ((Component)Camera.main).transform, 0.06f, 2f, 0, 0);
+					_sfx_player.Play(player.psfx_ui_balno, Camera.main.transform, 0.06f, 2f, 0, 0);
 				}
 				player.hovertip = "     Beat 5 Levels\n       To Unlock";
 			}
@@ -332,7 +332,7 @@ public class ui_ctrl_select_ball : MonoBehaviour
 			{
 				if (player.sfxon)
 				{
-					_sfx_player.Play(player.psfx_ui_balye, ((Component)Camera.main).transform, 0.06f, 8f, 0, 0);
+					_sfx_player.Play(player.psfx_ui_balye, Camera.main.transform, 0.06f, 8f, 0, 0);
 				}
 				player.hovertip = "         Tennis\n       Selected";
 				PlayerPrefs.SetString("sbl", "2");
@@ -344,7 +344,7 @@ public class ui_ctrl_select_ball : MonoBehaviour
 			{
 				if (player.sfxon)
 				{
-					_sfx_player.Play(player.psfx_ui_balno, ((Component)Camera.main).transform, 0.06f, 2f, 0, 0);
+					_sfx_player.Play(player.psfx_ui_balno, Camera.main.transform, 0.06f, 2f, 0, 0);
 				}
 				player.hovertip = "     Beat 15 Levels\n        To Unlock";
 			}
@@ -352,7 +352,7 @@ public class ui_ctrl_select_ball : MonoBehaviour
 			{
 				if (player.sfxon)
 				{
-					_sfx_player.Play(player.psfx_ui_balye, ((Component)Camera.main).transform, 0.06f, 8f, 0, 0);
+					_sfx_player.Play(player.psfx_ui_balye, Camera.main.transform, 0.06f, 8f, 0, 0);
 				}
 				player.hovertip = "        Baseball\n        Selected";
 				PlayerPrefs.SetString("sbl", "4");
@@ -364,7 +364,7 @@ public class ui_ctrl_select_ball : MonoBehaviour
 			{
 				if (player.sfxon)
 				{
-					_sfx_player.Play(player.psfx_ui_balno, ((Component)Camera.main).transform, 0.06f, 2f, 0, 0);
+					_sfx_player.Play(player.psfx_ui_balno, Camera.main.transform, 0.06f, 2f, 0, 0);
 				}
 				player.hovertip = "     Beat 10 Levels\n        To Unlock";
 			}
@@ -372,7 +372,7 @@ public class ui_ctrl_select_ball : MonoBehaviour
 			{
 				if (player.sfxon)
 				{
-					_sfx_player.Play(player.psfx_ui_balye, ((Component)Camera.main).transform, 0.06f, 8f, 0, 0);
+					_sfx_player.Play(player.psfx_ui_balye, Camera.main.transform, 0.06f, 8f, 0, 0);
 				}
 				player.hovertip = "         Billiard\n       Selected";
 				PlayerPrefs.SetString("sbl", "3");
@@ -1166,9 +1166,9 @@ public class ui_ctrl_select_ball : MonoBehaviour
 	{
 		// redscd keeps the scale last applied here, so the block below runs on the first frame and
 		// again only when the screen height changes, recomputing redsc from it.
-		if (redscd != -(40f / (float)Screen.height))
+		if (redscd != -(40f / Screen.height))
 		{
-			redsc = -(40f / (float)Screen.height);
+			redsc = -(40f / Screen.height);
 			redscd = redsc;
 			// blast is resized only while it is at a negative scale; a blast at 0 or positive is
 			// left alone.
@@ -1326,19 +1326,19 @@ public class ui_ctrl_select_ball : MonoBehaviour
 			// Locked balls show their ltex texture here even though OnMouseDown did not save them.
 			if (player.ballselect == 1)
 			{
-				((Component)this).GetComponent<GUITexture>().texture = tex1;
+				GetComponent<GUITexture>().texture = tex1;
 				stex = tex1;
 			}
 			if (player.ballselect == 2)
 			{
 				if (player.ultennisball)
 				{
-					((Component)this).GetComponent<GUITexture>().texture = tex2;
+					GetComponent<GUITexture>().texture = tex2;
 					stex = tex2;
 				}
 				else
 				{
-					((Component)this).GetComponent<GUITexture>().texture = ltex2;
+					GetComponent<GUITexture>().texture = ltex2;
 					stex = ltex2;
 				}
 			}
@@ -1346,12 +1346,12 @@ public class ui_ctrl_select_ball : MonoBehaviour
 			{
 				if (player.ulbaseball)
 				{
-					((Component)this).GetComponent<GUITexture>().texture = tex3;
+					GetComponent<GUITexture>().texture = tex3;
 					stex = tex3;
 				}
 				else
 				{
-					((Component)this).GetComponent<GUITexture>().texture = ltex3;
+					GetComponent<GUITexture>().texture = ltex3;
 					stex = ltex3;
 				}
 			}
@@ -1359,12 +1359,12 @@ public class ui_ctrl_select_ball : MonoBehaviour
 			{
 				if (player.ul8ball)
 				{
-					((Component)this).GetComponent<GUITexture>().texture = tex4;
+					GetComponent<GUITexture>().texture = tex4;
 					stex = tex4;
 				}
 				else
 				{
-					((Component)this).GetComponent<GUITexture>().texture = ltex4;
+					GetComponent<GUITexture>().texture = ltex4;
 					stex = ltex4;
 				}
 			}
@@ -1407,11 +1407,11 @@ public class ui_ctrl_select_ball : MonoBehaviour
 		// Pins the control to the top-right area every frame, 64 px from the right edge and 4 px
 		// from the top. On 1024×768 with a 32 px icon, x = 928 and y = 732. It runs after the
 		// wobble so the position uses the current size.
-		float width = (float)Screen.width - (@object.GetComponent<GUITexture>().pixelInset.width + 64f);
+		float width = Screen.width - (@object.GetComponent<GUITexture>().pixelInset.width + 64f);
 		Rect rect2 = @object.GetComponent<GUITexture>().pixelInset;
 		rect2.x = width;
 		@object.GetComponent<GUITexture>().pixelInset = rect2;
-		float height = (float)Screen.height - (@object.GetComponent<GUITexture>().pixelInset.height + 4f);
+		float height = Screen.height - (@object.GetComponent<GUITexture>().pixelInset.height + 4f);
 		Rect rect3 = @object.GetComponent<GUITexture>().pixelInset;
 		rect3.y = height;
 		@object.GetComponent<GUITexture>().pixelInset = rect3;

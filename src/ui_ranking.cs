@@ -70,13 +70,12 @@ public class ui_ranking : MonoBehaviour
     {
         // First report goes out after a tenth of a second instead of waiting a full
         // updateInterval.
-        this.timeleft = (float)0.1;
-        int posZ = 0;
+        this.timeleft = 0.1f;
         Vector3 temp_pos = this.transform.position;
         // Starts at y 0, fully shown; the 10-second timer below then slides it away.
-        temp_pos.y = (float)posZ;
+        temp_pos.y = 0;
         this.transform.position = temp_pos;
-        this.timetoshowdn = (float)10;
+        this.timetoshowdn = 10;
     }
 
     /// <summary>
@@ -116,15 +115,15 @@ public class ui_ranking : MonoBehaviour
             {
                 this.showdn = false;
             }
-            if (this.transform.position.y >= (float)0)
+            if (this.transform.position.y >= 0)
             {
                 ui_ranking.showup = false;
                 Vector3 temp_pos = this.transform.position;
-                temp_pos.y = (float)0;
+                temp_pos.y = 0;
                 this.transform.position = temp_pos;
                 // Reaching the top consumes the request and arms a 6-second stay before sliding
                 // down.
-                this.timetoshowdn = (float)6;
+                this.timetoshowdn = 6;
             }
             else
             {
@@ -163,21 +162,21 @@ public class ui_ranking : MonoBehaviour
     {
         // The countdown runs once; setting showdn only on crossing zero keeps it from firing again
         // every frame.
-        if (!(this.timetoshowdn <= (float)0))
+        if (!(this.timetoshowdn <= 0))
         {
             this.timetoshowdn -= Time.deltaTime;
-            if (!(this.timetoshowdn >= (float)0))
+            if (!(this.timetoshowdn >= 0))
             {
-                this.timetoshowdn = (float)0;
+                this.timetoshowdn = 0;
                 this.showdn = true;
             }
         }
-        if (!(this.timeleft <= (float)0))
+        if (!(this.timeleft <= 0))
         {
             this.timeleft -= Time.deltaTime;
-            if (!(this.timeleft >= (float)0))
+            if (!(this.timeleft >= 0))
             {
-                this.timeleft = (float)0;
+                this.timeleft = 0;
                 // A countdown that stays at zero needs setmeonline to set it again to keep the
                 // reports going.
                 this.StartCoroutine(this.setmeonline());
@@ -188,75 +187,75 @@ public class ui_ranking : MonoBehaviour
         Vector3 temp_pos;
         // Stacks the S labels upward in the order 1, 2, 4, 6, 7, 3, 5, each above the last by its
         // height plus 0.8 pixel; the order matters because each reads the position just written.
-        temp_pos_y = this.SText1.guiText.transform.position.y + (this.SText1.guiText.GetScreenRect().height + (float)0.8) / (float)Screen.height;
+        temp_pos_y = this.SText1.guiText.transform.position.y + (this.SText1.guiText.GetScreenRect().height + 0.8f) / Screen.height;
         temp_pos = this.SText2.guiText.transform.position;
         temp_pos.y = temp_pos_y;
         this.SText2.guiText.transform.position = temp_pos;
-        temp_pos_y = this.SText2.guiText.transform.position.y + (this.SText2.guiText.GetScreenRect().height + (float)0.8) / (float)Screen.height;
+        temp_pos_y = this.SText2.guiText.transform.position.y + (this.SText2.guiText.GetScreenRect().height + 0.8f) / Screen.height;
         temp_pos = this.SText4.guiText.transform.position;
         temp_pos.y = temp_pos_y;
         this.SText4.guiText.transform.position = temp_pos;
-        temp_pos_y = this.SText4.guiText.transform.position.y + (this.SText4.guiText.GetScreenRect().height + (float)0.8) / (float)Screen.height;
+        temp_pos_y = this.SText4.guiText.transform.position.y + (this.SText4.guiText.GetScreenRect().height + 0.8f) / Screen.height;
         temp_pos = this.SText6.guiText.transform.position;
         temp_pos.y = temp_pos_y;
         this.SText6.guiText.transform.position = temp_pos;
-        temp_pos_y = this.SText6.guiText.transform.position.y + (this.SText6.guiText.GetScreenRect().height + (float)0.8) / (float)Screen.height;
+        temp_pos_y = this.SText6.guiText.transform.position.y + (this.SText6.guiText.GetScreenRect().height + 0.8f) / Screen.height;
         temp_pos = this.SText7.guiText.transform.position;
         temp_pos.y = temp_pos_y;
         this.SText7.guiText.transform.position = temp_pos;
-        temp_pos_y = this.SText7.guiText.transform.position.y + (this.SText7.guiText.GetScreenRect().height + (float)0.8) / (float)Screen.height;
+        temp_pos_y = this.SText7.guiText.transform.position.y + (this.SText7.guiText.GetScreenRect().height + 0.8f) / Screen.height;
         temp_pos = this.SText3.guiText.transform.position;
         temp_pos.y = temp_pos_y;
         this.SText3.guiText.transform.position = temp_pos;
         // SText5 sits directly on SText3 with no 0.8 pixel gap.
-        temp_pos_y = this.SText3.guiText.transform.position.y + this.SText3.guiText.GetScreenRect().height / (float)Screen.height;
+        temp_pos_y = this.SText3.guiText.transform.position.y + this.SText3.guiText.GetScreenRect().height / Screen.height;
         temp_pos = this.SText5.guiText.transform.position;
         temp_pos.y = temp_pos_y;
         this.SText5.guiText.transform.position = temp_pos;
         // Text1 and Text2 sit 2.5 pixels left of the left edge of their S labels.
-        temp_pos_x = this.SText1.guiText.transform.position.x - (this.SText1.guiText.GetScreenRect().width + 2.5f) / (float)Screen.width;
+        temp_pos_x = this.SText1.guiText.transform.position.x - (this.SText1.guiText.GetScreenRect().width + 2.5f) / Screen.width;
         temp_pos = this.Text1.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text1.guiText.transform.position = temp_pos;
-        temp_pos_x = this.SText2.guiText.transform.position.x - (this.SText2.guiText.GetScreenRect().width + 2.5f) / (float)Screen.width;
+        temp_pos_x = this.SText2.guiText.transform.position.x - (this.SText2.guiText.GetScreenRect().width + 2.5f) / Screen.width;
         temp_pos = this.Text2.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text2.guiText.transform.position = temp_pos;
         // The others are offset right by fixed pixel amounts less each S label's width, so they
         // keep one column whatever that label holds.
-        temp_pos_x = this.SText7.guiText.transform.position.x - (this.SText7.guiText.GetScreenRect().width - 152f) / (float)Screen.width;
+        temp_pos_x = this.SText7.guiText.transform.position.x - (this.SText7.guiText.GetScreenRect().width - 152f) / Screen.width;
         temp_pos = this.Text3.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text3.guiText.transform.position = temp_pos;
-        temp_pos_x = this.SText7.guiText.transform.position.x - (this.SText7.guiText.GetScreenRect().width - 212f) / (float)Screen.width;
+        temp_pos_x = this.SText7.guiText.transform.position.x - (this.SText7.guiText.GetScreenRect().width - 212f) / Screen.width;
         temp_pos = this.Text4.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text4.guiText.transform.position = temp_pos;
-        temp_pos_x = this.SText3.guiText.transform.position.x - (this.SText3.guiText.GetScreenRect().width - 115f) / (float)Screen.width;
+        temp_pos_x = this.SText3.guiText.transform.position.x - (this.SText3.guiText.GetScreenRect().width - 115f) / Screen.width;
         temp_pos = this.Text5.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text5.guiText.transform.position = temp_pos;
-        temp_pos_x = this.SText3.guiText.transform.position.x - (this.SText3.guiText.GetScreenRect().width - 176f) / (float)Screen.width;
+        temp_pos_x = this.SText3.guiText.transform.position.x - (this.SText3.guiText.GetScreenRect().width - 176f) / Screen.width;
         temp_pos = this.Text6.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text6.guiText.transform.position = temp_pos;
-        temp_pos_x = this.SText3.guiText.transform.position.x - (this.SText3.guiText.GetScreenRect().width - 198f) / (float)Screen.width;
+        temp_pos_x = this.SText3.guiText.transform.position.x - (this.SText3.guiText.GetScreenRect().width - 198f) / Screen.width;
         temp_pos = this.Text7.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text7.guiText.transform.position = temp_pos;
-        temp_pos_x = this.SText6.guiText.transform.position.x - (this.SText6.guiText.GetScreenRect().width - 170f) / (float)Screen.width;
+        temp_pos_x = this.SText6.guiText.transform.position.x - (this.SText6.guiText.GetScreenRect().width - 170f) / Screen.width;
         temp_pos = this.Text8.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text8.guiText.transform.position = temp_pos;
-        temp_pos_x = this.SText4.guiText.transform.position.x - (this.SText4.guiText.GetScreenRect().width - 147f) / (float)Screen.width;
+        temp_pos_x = this.SText4.guiText.transform.position.x - (this.SText4.guiText.GetScreenRect().width - 147f) / Screen.width;
         temp_pos = this.Text9.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text9.guiText.transform.position = temp_pos;
-        temp_pos_x = this.SText4.guiText.transform.position.x - (this.SText4.guiText.GetScreenRect().width - 207f) / (float)Screen.width;
+        temp_pos_x = this.SText4.guiText.transform.position.x - (this.SText4.guiText.GetScreenRect().width - 207f) / Screen.width;
         temp_pos = this.Text10.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text10.guiText.transform.position = temp_pos;
-        temp_pos_x = this.SText6.guiText.transform.position.x - (this.SText6.guiText.GetScreenRect().width - 110f) / (float)Screen.width;
+        temp_pos_x = this.SText6.guiText.transform.position.x - (this.SText6.guiText.GetScreenRect().width - 110f) / Screen.width;
         temp_pos = this.Text11.guiText.transform.position;
         temp_pos.x = temp_pos_x;
         this.Text11.guiText.transform.position = temp_pos;
@@ -283,7 +282,7 @@ public class ui_ranking : MonoBehaviour
         temp_pos.y = temp_pos_y;
         this.Text6.guiText.transform.position = temp_pos;
         // Text7 sits one SText5 height above SText5 instead of level with a label.
-        temp_pos_y = this.SText5.guiText.transform.position.y + this.SText5.guiText.GetScreenRect().height / (float)Screen.height;
+        temp_pos_y = this.SText5.guiText.transform.position.y + this.SText5.guiText.GetScreenRect().height / Screen.height;
         temp_pos = this.Text7.guiText.transform.position;
         temp_pos.y = temp_pos_y;
         this.Text7.guiText.transform.position = temp_pos;
