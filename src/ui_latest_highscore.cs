@@ -149,21 +149,17 @@ public class ui_latest_highscore : MonoBehaviour
 				if (alp <= 0)
 				  fadeout = false;
 				
-				float alptex1 = alp;
 				Color tempcolText1 = Text1.guiText.material.color;
-				tempcolText1.a = alptex1;
+				tempcolText1.a = alp;
 				Text1.guiText.material.color = tempcolText1;
-				float alptex2 = alp;
 				Color tempcolText2 = Text2.guiText.material.color;
-				tempcolText2.a = alptex2;
+				tempcolText2.a = alp;
 				Text2.guiText.material.color = tempcolText2;
-				float alptex3 = alp;
 				Color tempcolText3 = Text3.guiText.material.color;
-				tempcolText3.a = alptex3;
+				tempcolText3.a = alp;
 				Text3.guiText.material.color = tempcolText3;
-				float alptex4 = alp;
 				Color tempcolText4 = Text4.guiText.material.color;
-				tempcolText4.a = alptex4;
+				tempcolText4.a = alp;
 				Text4.guiText.material.color = tempcolText4;
 		}		
 			// The banner is always placed just above SText1, whether or not it is showing.
