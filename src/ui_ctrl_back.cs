@@ -45,17 +45,16 @@ public class ui_ctrl_back : MonoBehaviour
 	public virtual void Update () 
 	{
 
-		float a = 0;
+		float x = 0;
 		// 5000 pushes the button off screen while the help panel is hidden.
-		if (player.howtoplayshow) a = Screen.width/2 - 268; else a = 5000;
+		if (player.howtoplayshow) x = Screen.width/2 - 268; else x = 5000;
 		Rect pos = @object.guiTexture.pixelInset;
-		pos.x = a;
+		pos.x = x;
 		@object.guiTexture.pixelInset = pos;
 		// Vertical offset from the screen centre; integer division, so odd screen sizes round
 		// down.
-		a = Screen.height/2 - 164;
 		pos = @object.guiTexture.pixelInset;
-		pos.y = a;
+		pos.y = Screen.height/2 - 164;
 		@object.guiTexture.pixelInset = pos;
 
 	}

@@ -52,15 +52,14 @@ public class ui_ctrl_close : MonoBehaviour
 	public virtual void Update () 
 	{
 
-		float a = 0;
+		float x = 0;
 		// Parked at x 5000, off screen, unless the help panel is shown.
-		if (player.howtoplayshow) a = Screen.width/2 - 265; else a = 5000;
+		if (player.howtoplayshow) x = Screen.width/2 - 265; else x = 5000;
 		Rect pos = @object.guiTexture.pixelInset;
-		pos.x = a;
+		pos.x = x;
 		@object.guiTexture.pixelInset = pos;
-		a = Screen.height/2 + 104;
 		pos = @object.guiTexture.pixelInset;
-		pos.y = a;
+		pos.y = Screen.height/2 + 104;
 		@object.guiTexture.pixelInset = pos;
 
 	}
