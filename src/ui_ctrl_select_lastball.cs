@@ -18,16 +18,16 @@ public class ui_ctrl_select_lastball : MonoBehaviour
 		// icon.
 		if(this.transform.localScale.x==0){
 		
-			float _cos;
+			float wobble;
 			
 			// Size swings between 34 and 46 px, eight cycles a second of fixed time.
-			_cos=Mathf.Cos(Time.fixedTime*16)*6;
+			wobble=Mathf.Cos(Time.fixedTime*16)*6;
 			
 			inset = @object.guiTexture.pixelInset;
-			inset.height= 40+_cos; @object.guiTexture.pixelInset= inset;
+			inset.height= 40+wobble; @object.guiTexture.pixelInset= inset;
 			
 			inset = @object.guiTexture.pixelInset;
-			inset.width= 40+_cos; @object.guiTexture.pixelInset= inset;
+			inset.width= 40+wobble; @object.guiTexture.pixelInset= inset;
 			
 		}else{
 		

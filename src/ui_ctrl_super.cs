@@ -53,15 +53,15 @@ public class ui_ctrl_super : MonoBehaviour
 	{
 		if(shaken) {
 		
-			float y;
+			float wobble;
 			// This gives a ±2 px wobble around 160x48.
-			y= Mathf.Cos(Time.fixedTime*16)*2;
+			wobble= Mathf.Cos(Time.fixedTime*16)*2;
 			
 			Rect inset = @object.guiTexture.pixelInset;
-			inset.height= 48+y; @object.guiTexture.pixelInset= inset;
+			inset.height= 48+wobble; @object.guiTexture.pixelInset= inset;
 			
 			inset = @object.guiTexture.pixelInset;
-			inset.width= 160+y; @object.guiTexture.pixelInset= inset;
+			inset.width= 160+wobble; @object.guiTexture.pixelInset= inset;
 		}
 		
 		Rect pos = @object.guiTexture.pixelInset;

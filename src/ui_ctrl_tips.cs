@@ -102,14 +102,14 @@ public class ui_ctrl_tips : MonoBehaviour
 	{
 		if(shaken || shaken2) {
 		
-			float y;
-			y= Mathf.Cos(Time.fixedTime*16)*2;
+			float wobble;
+			wobble= Mathf.Cos(Time.fixedTime*16)*2;
 			
 			Rect inset = @object.guiTexture.pixelInset;
-			inset.height= 32+y; @object.guiTexture.pixelInset= inset;
+			inset.height= 32+wobble; @object.guiTexture.pixelInset= inset;
 			
 			inset = @object.guiTexture.pixelInset;
-			inset.width= 32+y; @object.guiTexture.pixelInset= inset;
+			inset.width= 32+wobble; @object.guiTexture.pixelInset= inset;
 		}
 		
 		// Placed after resizing, so the icon stays 100 px from the right edge and 4 px from the
